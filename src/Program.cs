@@ -297,6 +297,9 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
                 }
                 catch (TimeoutException te)
                 {
+                    // A timeout or a communication error faults the client, and Dispose at the
+                    // end of the using would throw from a faulted client, so it is aborted here.
+                    client.Abort();
                     cancelResult = new OperationResult { OperationCompleted = false, Description = string.Format("TimeoutException: {0}", te.Message) };
                 }
                 catch (FaultException<WelvorioServiceFault> fe)
@@ -305,6 +308,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
                 }
                 catch (CommunicationException ce)
                 {
+                    client.Abort();
                     cancelResult = new OperationResult { OperationCompleted = false, Description = string.Format("CommunicationException: {0}", ce.Message) };
                 }
                 catch (Exception ex)
