@@ -4,7 +4,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
 {
     public class HashGenerator
     {
-        private MD5 Md5 = System.Security.Cryptography.MD5.Create();
+        private MD5 Md5 = MD5.Create();
         /// <summary>
         /// Null or empty input returns null instead of a hash; otherwise the 16-byte MD5 digest
         /// becomes 32 lowercase hex characters, two per byte, so 0x0a gives "0a".

@@ -1,7 +1,8 @@
 using Global.Test.EBill.ConsoleTestIntegrationService.IntegrationServiceRef;
+using Ionic.Zip;
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.ServiceModel;
 
 namespace Global.Test.EBill.ConsoleTestIntegrationService
@@ -95,7 +96,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
                 byte[] binaryData = null;
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    using (var zip = new Ionic.Zip.ZipFile())
+                    using (var zip = new ZipFile())
                     {
                         // An empty directory path puts the entry at the archive root, without the
                         // C:\Test folders.
@@ -160,7 +161,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
                 byte[] binaryData = null;
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    using (var zip = new Ionic.Zip.ZipFile())
+                    using (var zip = new ZipFile())
                     {
                         zip.AddFile(filePath, string.Empty);
                         zip.Save(ms);
@@ -345,23 +346,19 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
         /// </summary>
         /// <param name="fileData">İşlenecek olan sıkıştırılmış dosyanın verisi</param>
         /// <returns>Zip içerisindeki tüm dosyalar</returns>
-        public static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, byte[]>> GetCompressedByte(byte[] fileData)
+        public static List<KeyValuePair<string, byte[]>> GetCompressedByte(byte[] fileData)
         {
             // A list rather than a dictionary, so entries keep archive order and repeated names
             // are all kept. An empty archive gives an empty list.
-            var fileNameResultList = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, byte[]>>();
-            using (var zip = Ionic.Zip.ZipFile.Read(new MemoryStream(fileData)))
+            var fileNameResultList = new List<KeyValuePair<string, byte[]>>();
+            using (var zip = ZipFile.Read(new MemoryStream(fileData)))
             {
-                foreach (var item in zip.Entries.ToList())
+                foreach (var item in zip.Entries)
                 {
                     using (MemoryStream ms = new MemoryStream())
                     {
                         item.Extract(ms);
-                        byte[] bytes = ms.ToArray();
-                        fileNameResultList.Add(
-                            new System.Collections.Generic.KeyValuePair<string, byte[]>(
-                                    item.FileName,
-                                    bytes));
+                        fileNameResultList.Add(new KeyValuePair<string, byte[]>(item.FileName, ms.ToArray()));
                     }
                 }
             }
