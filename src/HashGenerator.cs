@@ -11,7 +11,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
         /// </summary>
         public string GetMD5Hash(byte[] filebyteArray)
         {
-            //Dosya boş özorgunluk olmamasına bakalım.
+            //Dosya boş olmamasına bakalım.
             if (filebyteArray != null && filebyteArray.Length > 0)
             {
 

@@ -342,7 +342,7 @@ namespace Global.Test.EBill.ConsoleTestIntegrationService
     public static class ZipPackage
     {
         /// <summary>
-        /// Sıkıştırılmış dosyanın içerisinden çıkarılan dataları kuanlalım.
+        /// Sıkıştırılmış dosyanın içerisinden çıkarılan dataları kullanalım.
         /// </summary>
         /// <param name="fileData">İşlenecek olan sıkıştırılmış dosyanın verisi</param>
         /// <returns>Zip içerisindeki tüm dosyalar</returns>
